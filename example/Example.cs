@@ -1,0 +1,11 @@
+// Does the engine's part: runs the coroutine to its end.
+using System;
+using System.Collections;
+
+DownloadAssetBundle download = new DownloadAssetBundle(args[0], args[1]);
+IEnumerator routine = download.Download(() => Console.WriteLine("Saved " + download.GetCurrentLength() + " bytes, progress " + download.GetProcess()));
+while (routine.MoveNext())
+{
+}
+download.Destroy();
+Console.WriteLine("Destroyed, progress " + download.GetProcess());
