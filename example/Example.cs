@@ -1,4 +1,4 @@
-// Does the engine's part: runs the coroutine to its end.
+// Runs the coroutine as the engine would.
 using System;
 using System.Collections;
 

@@ -23,7 +23,7 @@ public class DownloadAssetBundle : DownloadItem
 
         // The flag is cleared once the request finishes, whatever the outcome.
         m_isStartDownload = false;
-        if (m_webRequest.isNetworkError)
+        if (m_webRequest.isNetworkError || m_webRequest.isHttpError)
         {
             Debug.Log("Download Error:" + m_webRequest.error);
         }
@@ -31,7 +31,7 @@ public class DownloadAssetBundle : DownloadItem
         {
             byte[] resultBytes = m_webRequest.downloadHandler.data;
             FileTool.CreatFile(m_SaveFilePath, resultBytes);
-            // The callback runs only when isNetworkError is false, after the file is written.
+            // The callback runs only on success, after the file is written.
             if (callback != null)
                 callback();
         }

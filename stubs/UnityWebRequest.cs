@@ -13,6 +13,7 @@ public class UnityWebRequest
 {
     public int timeout;
     public bool isNetworkError;
+    public bool isHttpError;
     public string error;
     public float downloadProgress;
     public ulong downloadedBytes;
@@ -25,13 +26,14 @@ public class UnityWebRequest
         return new UnityWebRequest { m_url = url };
     }
 
-    // The whole GET at once; an answer with any HTTP status is no network error.
     public object SendWebRequest()
     {
         m_client.Timeout = TimeSpan.FromSeconds(timeout);
         try
         {
-            downloadHandler.data = m_client.GetAsync(m_url).Result.Content.ReadAsByteArrayAsync().Result;
+            HttpResponseMessage response = m_client.GetAsync(m_url).Result;
+            isHttpError = !response.IsSuccessStatusCode;
+            downloadHandler.data = response.Content.ReadAsByteArrayAsync().Result;
             downloadedBytes = (ulong)downloadHandler.data.Length;
             downloadProgress = 1;
         }
